@@ -11,7 +11,6 @@ using System.Threading;
 using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Org.BouncyCastle.X509;
 using ZatcaIntegrationSDK;
 using ZatcaIntegrationSDK.BLL;
 
@@ -122,8 +121,8 @@ namespace ComplianceServer
             {
                 var pair = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring("Basic ".Length))).Split(new[] { ':' }, 2);
                 var certificate = Encoding.UTF8.GetString(Convert.FromBase64String(pair[0]));
-                var parsed = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(certificate));
-                return parsed != null && pair[1] == secret ? certificate : null;
+                Utility.ReadCertificate(certificate);
+                return pair[1] == secret ? certificate : null;
             }
             catch (Exception)
             {
