@@ -9,6 +9,7 @@ using System.Text;
 using System.Xml;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 
 namespace ZatcaIntegrationSDK
@@ -58,6 +59,19 @@ namespace ZatcaIntegrationSDK
             {
                 return Convert.ToBase64String(sha.ComputeHash((Stream)c14n.GetOutput(typeof(Stream))));
             }
+        }
+
+        /// <summary>
+        /// A SHA256withECDSA signer (private key) or verifier (public key) fed with the invoice
+        /// hash's bytes: what the signature covers.
+        /// </summary>
+        internal static ISigner HashSigner(bool forSigning, ICipherParameters key, string hash)
+        {
+            var signer = SignerUtilities.GetSigner("SHA-256withECDSA");
+            signer.Init(forSigning, key);
+            var hashBytes = Convert.FromBase64String(hash);
+            signer.BlockUpdate(hashBytes, 0, hashBytes.Length);
+            return signer;
         }
 
         /// <summary>The certificate is base64 of its DER bytes.</summary>

@@ -2,7 +2,6 @@
 // private key (SHA256withECDSA through BouncyCastle, since Mono has no ECDSA).
 using System;
 using System.Xml;
-using Org.BouncyCastle.Security;
 
 namespace ZatcaIntegrationSDK.BLL
 {
@@ -24,11 +23,7 @@ namespace ZatcaIntegrationSDK.BLL
                 old?.ParentNode.RemoveChild(old);
 
                 var hash = Utility.InvoiceHash(doc);
-                var signer = SignerUtilities.GetSigner("SHA-256withECDSA");
-                signer.Init(true, key);
-                var hashBytes = Convert.FromBase64String(hash);
-                signer.BlockUpdate(hashBytes, 0, hashBytes.Length);
-                var signature = Convert.ToBase64String(signer.GenerateSignature());
+                var signature = Convert.ToBase64String(Utility.HashSigner(true, key, hash).GenerateSignature());
 
                 var extensions = new XmlDocument();
                 extensions.LoadXml(

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Org.BouncyCastle.Security;
 
 namespace ZatcaIntegrationSDK.BLL
 {
@@ -45,10 +44,7 @@ namespace ZatcaIntegrationSDK.BLL
         {
             try
             {
-                var verifier = SignerUtilities.GetSigner("SHA-256withECDSA");
-                verifier.Init(false, Utility.ReadCertificate(certificate).GetPublicKey());
-                var hashBytes = Convert.FromBase64String(hash);
-                verifier.BlockUpdate(hashBytes, 0, hashBytes.Length);
+                var verifier = Utility.HashSigner(false, Utility.ReadCertificate(certificate).GetPublicKey(), hash);
                 var signature = Convert.FromBase64String(Utility.GetNodeInnerText(doc, "/*/ext:UBLExtensions//ds:SignatureValue"));
                 return verifier.VerifySignature(signature)
                     && Utility.GetNodeInnerText(doc, "/*/ext:UBLExtensions//ds:X509Certificate") == certificate;
