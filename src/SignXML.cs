@@ -181,7 +181,7 @@ namespace CSRGENERATOR
         }
         /// <summary>
         /// Returns true only when the compliance call succeeds. Every failure shows its own message
-        /// box first, except a failed signing.
+        /// box first, except a failed signing and a cancelled save.
         /// </summary>
         private bool SignAndSendDocument(string xmlpath,
                                           string publickey,
@@ -243,11 +243,16 @@ namespace CSRGENERATOR
                         saveFileDialog1.FileName = "signedxml.xml";
                         DialogResult result = saveFileDialog1.ShowDialog();
                         // The signed file is written only when the user confirms this dialog. The
-                        // validator reads the saved file from signedInvoicePath.
+                        // validator reads the saved file from signedInvoicePath, so a cancel stops
+                        // the send here.
                         if (result == DialogResult.OK)
                         {
                             signedInvoicePath = saveFileDialog1.FileName;
                             signedDoc.Save(signedInvoicePath);
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
                     catch (Exception ex) { MessageBox.Show((ex.InnerException ?? ex).ToString());return false; }

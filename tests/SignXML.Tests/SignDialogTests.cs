@@ -68,8 +68,7 @@ namespace CSRGENERATOR.Tests
                 Assert.Equal(new[] { "This invoice type code not equal Standard Credit" }, dialog.Send("standardcredit", Harness.Invoice("388", "0100000"), null));
                 Assert.Equal(new[] { "This invoice type not equal Standard Debit" }, dialog.Send("standarddebit", Harness.Invoice("383", "0200000"), null));
 
-                var cancelledSave = Assert.Single(dialog.Send("standardinvoice", Harness.Invoice("388", "0100000"), null));
-                Assert.StartsWith("Can not load the signed invoice", cancelledSave);
+                Assert.Empty(dialog.Send("standardinvoice", Harness.Invoice("388", "0100000"), null));
                 Assert.False(dialog["label7"].Visible);
             });
             Harness.Run("standard", dialog =>
