@@ -54,13 +54,13 @@ namespace CSRGENERATOR
         /// Rows of a kind that was not requested stay disabled and their sent flags stay false;
         /// ShowFinishButton never checks those flags.
         /// </summary>
-        public SignXML(bool Simplified, bool Standard, string PuplicKey, string PrivateKey, string SecretKey,APIHelper.Mode mode)
+        public SignXML(bool Simplified, bool Standard, string PublicKey, string PrivateKey, string SecretKey,APIHelper.Mode mode)
         {
             InitializeComponent();
             this.mode = mode;
             this.Simplified = Simplified;
             this.Standard = Standard;
-            this.PuplicKey = PuplicKey;
+            this.PublicKey = PublicKey;
             this.PrivateKey = PrivateKey;
             this.SecretKey = SecretKey;
             EnabledControls(btn_browse_standardinvoice, btn_send_standardinvoice, txt_xmlstandardinvoicepath, Standard);
@@ -72,7 +72,7 @@ namespace CSRGENERATOR
         }
         private bool Simplified { get; set; }
         private bool Standard { get; set; }
-        private string PuplicKey { get; set; }
+        private string PublicKey { get; set; }
         private string PrivateKey { get; set; }
         private string SecretKey { get; set; }
         /// <summary>
@@ -295,7 +295,7 @@ namespace CSRGENERATOR
                         var issueCertificate = new BLL.ApiRequestLogic();
                         // The public key from the field is base64-encoded for the compliance call,
                         // which is made with SecretKey and the mode given to the constructor.
-                        var encodedkey = APIHelper.GlobalVariables.ToBase64Encode(PuplicKey);
+                        var encodedkey = APIHelper.GlobalVariables.ToBase64Encode(PublicKey);
 
                         // call compliance invoice API
                         HelperContracts.InvoiceReportingResponse invresult = issueCertificate.CallComplianceInvoiceAPI(encodedkey, SecretKey, invoiceReportingRequest, mode);
@@ -372,42 +372,42 @@ namespace CSRGENERATOR
         {
             // Standard rows pass name prefix "01" and simplified rows "02"; invoice, credit and
             // debit rows differ only in the type code.
-            StandardInvoiceSent = SignAndSendDocument(txt_xmlstandardinvoicepath.Text, PuplicKey, PrivateKey, "Standard Invoice","388","01");
+            StandardInvoiceSent = SignAndSendDocument(txt_xmlstandardinvoicepath.Text, PublicKey, PrivateKey, "Standard Invoice","388","01");
             if (StandardInvoiceSent) label7.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_standardcredit_Click(object sender, EventArgs e)
         {
-            StandardCreditSent = SignAndSendDocument(txt_xmlstandardcreditpath.Text, PuplicKey, PrivateKey, "Standard Credit","381","01");
+            StandardCreditSent = SignAndSendDocument(txt_xmlstandardcreditpath.Text, PublicKey, PrivateKey, "Standard Credit","381","01");
             if (StandardCreditSent) label9.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_standarddebit_Click(object sender, EventArgs e)
         {
-            StandardDebitSent = SignAndSendDocument(txt_xmlstandarddebitpath.Text, PuplicKey, PrivateKey, "Standard Debit","383","01");
+            StandardDebitSent = SignAndSendDocument(txt_xmlstandarddebitpath.Text, PublicKey, PrivateKey, "Standard Debit","383","01");
             if (StandardDebitSent) label10.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifiedinvoice_Click(object sender, EventArgs e)
         {
-            SimplifiedInvoiceSent = SignAndSendDocument(txt_xmlsimplifiedinvoicepath.Text, PuplicKey, PrivateKey, "Simplified Invoice","388","02");
+            SimplifiedInvoiceSent = SignAndSendDocument(txt_xmlsimplifiedinvoicepath.Text, PublicKey, PrivateKey, "Simplified Invoice","388","02");
             if (SimplifiedInvoiceSent) label8.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifiedcredit_Click(object sender, EventArgs e)
         {
-            SimplifiedCreditSent = SignAndSendDocument(txt_xmlsimplifiedcreditpath.Text, PuplicKey, PrivateKey, "Simplified Credit","381","02");
+            SimplifiedCreditSent = SignAndSendDocument(txt_xmlsimplifiedcreditpath.Text, PublicKey, PrivateKey, "Simplified Credit","381","02");
             if (SimplifiedCreditSent) label14.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifieddebit_Click(object sender, EventArgs e)
         {
-            SimplifiedDebitSent = SignAndSendDocument(txt_xmlsimplifieddebitpath.Text, PuplicKey, PrivateKey, "Simplified Debit","383","02");
+            SimplifiedDebitSent = SignAndSendDocument(txt_xmlsimplifieddebitpath.Text, PublicKey, PrivateKey, "Simplified Debit","383","02");
             if (SimplifiedDebitSent) label13.Visible = true;
             ShowFinishButton();
         }
