@@ -222,10 +222,9 @@ namespace CSRGENERATOR
                 }
 
                 var signer = new ZatcaIntegrationSDK.BLL.EInvoiceSigningLogic();
-                var signResult = new ZatcaIntegrationSDK.Result();
                 var signedDoc = new XmlDocument();
                 //call sign lib
-                signResult = signer.SignDocument(xmlpath, publickey, privatekey);
+                var signResult = signer.SignDocument(xmlpath, publickey, privatekey);
 
                 //Get Signed XML
                 string signedInvoicePath = "";
@@ -259,8 +258,7 @@ namespace CSRGENERATOR
                     //Validate Document
                     //call validate lib
                     var validator = new ZatcaIntegrationSDK.BLL.EInvoiceValidator("EN");
-                    var validationResult = new ZatcaIntegrationSDK.Result();
-                    validationResult = validator.ValidateEInvoice(signedInvoicePath, publickey, signResult.PIH);
+                    var validationResult = validator.ValidateEInvoice(signedInvoicePath, publickey, signResult.PIH);
                     if (!validationResult.IsValid)
                     {
                         if (!string.IsNullOrEmpty(validationResult.ErrorMessage))
@@ -272,7 +270,7 @@ namespace CSRGENERATOR
 
                         if (validationResult.lstSteps != null)
                         {
-                            foreach (var validationStep in validationResult.lstSteps.ToList())
+                            foreach (var validationStep in validationResult.lstSteps)
                             {
                                 if (!validationStep.IsValid)
                                 {
@@ -308,18 +306,17 @@ namespace CSRGENERATOR
                         }
                         else
                         {
-                            string erros = "";
-                            erros = invresult.ErrorMessage;
+                            string errors = invresult.ErrorMessage;
                             // validationResults may be null on failure; then only ErrorMessage is
                             // shown.
                             if (invresult.validationResults != null)
                             {
                                 foreach(var err in invresult.validationResults.ErrorMessages)
                                 {
-                                    erros = erros + err.Message + "\n";
+                                    errors = errors + err.Message + "\n";
                                 }
                             }
-                            MessageBox.Show(erros);
+                            MessageBox.Show(errors);
                             return false;
                         }
                     }
