@@ -290,13 +290,13 @@ namespace CSRGENERATOR
                         invoiceReportingRequest.invoice = ZatcaIntegrationSDK.Utility.ToBase64Encode(signedDoc.OuterXml);
                         invoiceReportingRequest.uuid = ZatcaIntegrationSDK.Utility.GetNodeInnerText(signedDoc, ZatcaIntegrationSDK.SettingsParams.UUID_XPATH);
                         invoiceReportingRequest.invoiceHash = ZatcaIntegrationSDK.Utility.GetNodeInnerText(signedDoc, ZatcaIntegrationSDK.SettingsParams.Hash_XPATH);
-                        var issueCertificate = new BLL.ApiRequestLogic();
+                        var apiRequestLogic = new BLL.ApiRequestLogic();
                         // The public key from the field is base64-encoded for the compliance call,
                         // which is made with SecretKey and the mode given to the constructor.
                         var encodedkey = APIHelper.GlobalVariables.ToBase64Encode(PublicKey);
 
                         // call compliance invoice API
-                        HelperContracts.InvoiceReportingResponse invresult = issueCertificate.CallComplianceInvoiceAPI(encodedkey, SecretKey, invoiceReportingRequest, mode);
+                        HelperContracts.InvoiceReportingResponse invresult = apiRequestLogic.CallComplianceInvoiceAPI(encodedkey, SecretKey, invoiceReportingRequest, mode);
                         if (invresult.IsSuccess)
                         {
                             // Reporting and clearance status are shown side by side; the code does
