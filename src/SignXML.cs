@@ -104,10 +104,10 @@ namespace CSRGENERATOR
         /// </summary>
         private void ShowFinishButton()
         {
-            var now = false;
+            var allSent = false;
             if (Simplified == true && Standard == true)
             {
-                now = SimplifiedInvoiceSent                      
+                allSent = SimplifiedInvoiceSent                      
                         && SimplifiedCreditSent
                         && SimplifiedDebitSent
                         && StandardInvoiceSent
@@ -116,13 +116,13 @@ namespace CSRGENERATOR
             }
             else if (Simplified == true)
             {
-                now = SimplifiedInvoiceSent
+                allSent = SimplifiedInvoiceSent
                     && SimplifiedCreditSent
                     && SimplifiedDebitSent;
             }
             else if (Standard == true)
             {
-                now = StandardInvoiceSent
+                allSent = StandardInvoiceSent
                     && StandardCreditSent
                     && StandardDebitSent;
             }
@@ -130,7 +130,7 @@ namespace CSRGENERATOR
             {
                 btn_finish.Enabled = false;
             }
-            btn_finish.Enabled = now;
+            btn_finish.Enabled = allSent;
         }
         /// <summary>
         /// A cancelled dialog, a non-xml pick and an exception all leave the same placeholder text
