@@ -42,12 +42,12 @@ namespace CSRGENERATOR
         private System.Windows.Forms.Button btn_browse_simplifiedinvoice;
         private System.Windows.Forms.Button btn_browse_standarddebit;
         private System.Windows.Forms.Button btn_browse_standardcredit;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label lbl_sent_standardinvoice;
+        private System.Windows.Forms.Label lbl_sent_simplifiedinvoice;
+        private System.Windows.Forms.Label lbl_sent_standardcredit;
+        private System.Windows.Forms.Label lbl_sent_standarddebit;
+        private System.Windows.Forms.Label lbl_sent_simplifieddebit;
+        private System.Windows.Forms.Label lbl_sent_simplifiedcredit;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -331,37 +331,37 @@ namespace CSRGENERATOR
         {
             // Hides the success label before a new pick; the sent flag keeps its value until the
             // next send.
-            label7.Visible = false;
+            lbl_sent_standardinvoice.Visible = false;
             BrowseXML(btn_browse_standardinvoice, btn_send_standardinvoice,txt_xmlstandardinvoicepath);
         }
 
         private void btn_browse_standardcredit_Click(object sender, EventArgs e)
         {
-            label9.Visible =false;
+            lbl_sent_standardcredit.Visible =false;
             BrowseXML(btn_browse_standardcredit, btn_send_standardcredit, txt_xmlstandardcreditpath);
         }
 
         private void btn_browse_standarddebit_Click(object sender, EventArgs e)
         {
-            label10.Visible = false;
+            lbl_sent_standarddebit.Visible = false;
             BrowseXML(btn_browse_standarddebit, btn_send_standarddebit, txt_xmlstandarddebitpath);
         }
 
         private void btn_browse_simplifiedinvoice_Click(object sender, EventArgs e)
         {
-            label8.Visible = false;
+            lbl_sent_simplifiedinvoice.Visible = false;
             BrowseXML(btn_browse_simplifiedinvoice, btn_send_simplifiedinvoice, txt_xmlsimplifiedinvoicepath);
         }
 
         private void btn_browse_simplifiedcredit_Click(object sender, EventArgs e)
         {
-            label14.Visible = false;
+            lbl_sent_simplifiedcredit.Visible = false;
             BrowseXML(btn_browse_simplifiedcredit, btn_send_simplifiedcredit, txt_xmlsimplifiedcreditpath);
         }
 
         private void btn_browse_simplifieddebit_Click(object sender, EventArgs e)
         {
-            label13.Visible = false;
+            lbl_sent_simplifieddebit.Visible = false;
             BrowseXML(btn_browse_simplifieddebit, btn_send_simplifieddebit, txt_xmlsimplifieddebitpath);
         }
 
@@ -370,42 +370,42 @@ namespace CSRGENERATOR
             // Standard rows pass name prefix "01" and simplified rows "02"; invoice, credit and
             // debit rows differ only in the type code.
             StandardInvoiceSent = SignAndSendDocument(txt_xmlstandardinvoicepath.Text, PublicKey, PrivateKey, "Standard Invoice","388","01");
-            if (StandardInvoiceSent) label7.Visible = true;
+            if (StandardInvoiceSent) lbl_sent_standardinvoice.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_standardcredit_Click(object sender, EventArgs e)
         {
             StandardCreditSent = SignAndSendDocument(txt_xmlstandardcreditpath.Text, PublicKey, PrivateKey, "Standard Credit","381","01");
-            if (StandardCreditSent) label9.Visible = true;
+            if (StandardCreditSent) lbl_sent_standardcredit.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_standarddebit_Click(object sender, EventArgs e)
         {
             StandardDebitSent = SignAndSendDocument(txt_xmlstandarddebitpath.Text, PublicKey, PrivateKey, "Standard Debit","383","01");
-            if (StandardDebitSent) label10.Visible = true;
+            if (StandardDebitSent) lbl_sent_standarddebit.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifiedinvoice_Click(object sender, EventArgs e)
         {
             SimplifiedInvoiceSent = SignAndSendDocument(txt_xmlsimplifiedinvoicepath.Text, PublicKey, PrivateKey, "Simplified Invoice","388","02");
-            if (SimplifiedInvoiceSent) label8.Visible = true;
+            if (SimplifiedInvoiceSent) lbl_sent_simplifiedinvoice.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifiedcredit_Click(object sender, EventArgs e)
         {
             SimplifiedCreditSent = SignAndSendDocument(txt_xmlsimplifiedcreditpath.Text, PublicKey, PrivateKey, "Simplified Credit","381","02");
-            if (SimplifiedCreditSent) label14.Visible = true;
+            if (SimplifiedCreditSent) lbl_sent_simplifiedcredit.Visible = true;
             ShowFinishButton();
         }
 
         private void btn_send_simplifieddebit_Click(object sender, EventArgs e)
         {
             SimplifiedDebitSent = SignAndSendDocument(txt_xmlsimplifieddebitpath.Text, PublicKey, PrivateKey, "Simplified Debit","383","02");
-            if (SimplifiedDebitSent) label13.Visible = true;
+            if (SimplifiedDebitSent) lbl_sent_simplifieddebit.Visible = true;
             ShowFinishButton();
         }
         protected override void Dispose(bool disposing)
@@ -444,12 +444,12 @@ namespace CSRGENERATOR
             this.btn_browse_simplifiedinvoice = new System.Windows.Forms.Button();
             this.btn_browse_standarddebit = new System.Windows.Forms.Button();
             this.btn_browse_standardcredit = new System.Windows.Forms.Button();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
-            this.label10 = new System.Windows.Forms.Label();
-            this.label13 = new System.Windows.Forms.Label();
-            this.label14 = new System.Windows.Forms.Label();
+            this.lbl_sent_standardinvoice = new System.Windows.Forms.Label();
+            this.lbl_sent_simplifiedinvoice = new System.Windows.Forms.Label();
+            this.lbl_sent_standardcredit = new System.Windows.Forms.Label();
+            this.lbl_sent_standarddebit = new System.Windows.Forms.Label();
+            this.lbl_sent_simplifieddebit = new System.Windows.Forms.Label();
+            this.lbl_sent_simplifiedcredit = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // btn_finish
@@ -727,83 +727,83 @@ namespace CSRGENERATOR
             this.btn_browse_standardcredit.UseVisualStyleBackColor = true;
             this.btn_browse_standardcredit.Click += new System.EventHandler(this.btn_browse_standardcredit_Click);
             // 
-            // label7
+            // lbl_sent_standardinvoice
             // 
-            this.label7.AutoSize = true;
-            this.label7.ForeColor = System.Drawing.Color.Green;
-            this.label7.Location = new System.Drawing.Point(318, 73);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(109, 17);
-            this.label7.TabIndex = 34;
-            this.label7.Text = "sent successfully";
-            this.label7.Visible = false;
+            this.lbl_sent_standardinvoice.AutoSize = true;
+            this.lbl_sent_standardinvoice.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_standardinvoice.Location = new System.Drawing.Point(318, 73);
+            this.lbl_sent_standardinvoice.Name = "lbl_sent_standardinvoice";
+            this.lbl_sent_standardinvoice.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_standardinvoice.TabIndex = 34;
+            this.lbl_sent_standardinvoice.Text = "sent successfully";
+            this.lbl_sent_standardinvoice.Visible = false;
             // 
-            // label8
+            // lbl_sent_simplifiedinvoice
             // 
-            this.label8.AutoSize = true;
-            this.label8.ForeColor = System.Drawing.Color.Green;
-            this.label8.Location = new System.Drawing.Point(318, 270);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(109, 17);
-            this.label8.TabIndex = 35;
-            this.label8.Text = "sent successfully";
-            this.label8.Visible = false;
+            this.lbl_sent_simplifiedinvoice.AutoSize = true;
+            this.lbl_sent_simplifiedinvoice.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_simplifiedinvoice.Location = new System.Drawing.Point(318, 270);
+            this.lbl_sent_simplifiedinvoice.Name = "lbl_sent_simplifiedinvoice";
+            this.lbl_sent_simplifiedinvoice.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_simplifiedinvoice.TabIndex = 35;
+            this.lbl_sent_simplifiedinvoice.Text = "sent successfully";
+            this.lbl_sent_simplifiedinvoice.Visible = false;
             // 
-            // label9
+            // lbl_sent_standardcredit
             // 
-            this.label9.AutoSize = true;
-            this.label9.ForeColor = System.Drawing.Color.Green;
-            this.label9.Location = new System.Drawing.Point(318, 134);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(109, 17);
-            this.label9.TabIndex = 36;
-            this.label9.Text = "sent successfully";
-            this.label9.Visible = false;
+            this.lbl_sent_standardcredit.AutoSize = true;
+            this.lbl_sent_standardcredit.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_standardcredit.Location = new System.Drawing.Point(318, 134);
+            this.lbl_sent_standardcredit.Name = "lbl_sent_standardcredit";
+            this.lbl_sent_standardcredit.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_standardcredit.TabIndex = 36;
+            this.lbl_sent_standardcredit.Text = "sent successfully";
+            this.lbl_sent_standardcredit.Visible = false;
             // 
-            // label10
+            // lbl_sent_standarddebit
             // 
-            this.label10.AutoSize = true;
-            this.label10.ForeColor = System.Drawing.Color.Green;
-            this.label10.Location = new System.Drawing.Point(318, 197);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(109, 17);
-            this.label10.TabIndex = 37;
-            this.label10.Text = "sent successfully";
-            this.label10.Visible = false;
+            this.lbl_sent_standarddebit.AutoSize = true;
+            this.lbl_sent_standarddebit.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_standarddebit.Location = new System.Drawing.Point(318, 197);
+            this.lbl_sent_standarddebit.Name = "lbl_sent_standarddebit";
+            this.lbl_sent_standarddebit.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_standarddebit.TabIndex = 37;
+            this.lbl_sent_standarddebit.Text = "sent successfully";
+            this.lbl_sent_standarddebit.Visible = false;
             // 
-            // label13
+            // lbl_sent_simplifieddebit
             // 
-            this.label13.AutoSize = true;
-            this.label13.ForeColor = System.Drawing.Color.Green;
-            this.label13.Location = new System.Drawing.Point(318, 387);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(109, 17);
-            this.label13.TabIndex = 40;
-            this.label13.Text = "sent successfully";
-            this.label13.Visible = false;
+            this.lbl_sent_simplifieddebit.AutoSize = true;
+            this.lbl_sent_simplifieddebit.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_simplifieddebit.Location = new System.Drawing.Point(318, 387);
+            this.lbl_sent_simplifieddebit.Name = "lbl_sent_simplifieddebit";
+            this.lbl_sent_simplifieddebit.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_simplifieddebit.TabIndex = 40;
+            this.lbl_sent_simplifieddebit.Text = "sent successfully";
+            this.lbl_sent_simplifieddebit.Visible = false;
             // 
-            // label14
+            // lbl_sent_simplifiedcredit
             // 
-            this.label14.AutoSize = true;
-            this.label14.ForeColor = System.Drawing.Color.Green;
-            this.label14.Location = new System.Drawing.Point(318, 326);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(109, 17);
-            this.label14.TabIndex = 41;
-            this.label14.Text = "sent successfully";
-            this.label14.Visible = false;
+            this.lbl_sent_simplifiedcredit.AutoSize = true;
+            this.lbl_sent_simplifiedcredit.ForeColor = System.Drawing.Color.Green;
+            this.lbl_sent_simplifiedcredit.Location = new System.Drawing.Point(318, 326);
+            this.lbl_sent_simplifiedcredit.Name = "lbl_sent_simplifiedcredit";
+            this.lbl_sent_simplifiedcredit.Size = new System.Drawing.Size(109, 17);
+            this.lbl_sent_simplifiedcredit.TabIndex = 41;
+            this.lbl_sent_simplifiedcredit.Text = "sent successfully";
+            this.lbl_sent_simplifiedcredit.Visible = false;
             // 
             // SignXML
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(876, 461);
-            this.Controls.Add(this.label14);
-            this.Controls.Add(this.label13);
-            this.Controls.Add(this.label10);
-            this.Controls.Add(this.label9);
-            this.Controls.Add(this.label8);
-            this.Controls.Add(this.label7);
+            this.Controls.Add(this.lbl_sent_simplifiedcredit);
+            this.Controls.Add(this.lbl_sent_simplifieddebit);
+            this.Controls.Add(this.lbl_sent_standarddebit);
+            this.Controls.Add(this.lbl_sent_standardcredit);
+            this.Controls.Add(this.lbl_sent_simplifiedinvoice);
+            this.Controls.Add(this.lbl_sent_standardinvoice);
             this.Controls.Add(this.btn_browse_standardcredit);
             this.Controls.Add(this.btn_browse_standarddebit);
             this.Controls.Add(this.btn_browse_simplifiedinvoice);

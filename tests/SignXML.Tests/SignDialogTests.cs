@@ -47,13 +47,13 @@ namespace CSRGENERATOR.Tests
             Harness.Run("both", dialog =>
             {
                 Assert.Equal(new[] { "CLEARED Standard Invoice" }, dialog.Send("standardinvoice", Harness.Invoice("388", "0100000"), saved));
-                Assert.True(dialog["label7"].Visible);
+                Assert.True(dialog["lbl_sent_standardinvoice"].Visible);
                 Assert.Contains("invoiceSignedData", File.ReadAllText(saved));
                 Assert.Equal(new[] { "REPORTED Simplified Invoice" }, dialog.Send("simplifiedinvoice", Harness.Invoice("388", "0200000"), Harness.NewPath()));
-                Assert.True(dialog["label8"].Visible);
+                Assert.True(dialog["lbl_sent_simplifiedinvoice"].Visible);
 
                 dialog.Click("btn_browse_standardinvoice", new string[] { null });
-                Assert.False(dialog["label7"].Visible);
+                Assert.False(dialog["lbl_sent_standardinvoice"].Visible);
             });
         }
 
@@ -69,12 +69,12 @@ namespace CSRGENERATOR.Tests
                 Assert.Equal(new[] { "This invoice type not equal Standard Debit" }, dialog.Send("standarddebit", Harness.Invoice("383", "0200000"), null));
 
                 Assert.Empty(dialog.Send("standardinvoice", Harness.Invoice("388", "0100000"), null));
-                Assert.False(dialog["label7"].Visible);
+                Assert.False(dialog["lbl_sent_standardinvoice"].Visible);
             });
             Harness.Run("standard", dialog =>
             {
                 Assert.Equal(new[] { "The compliance API answered 401 Unauthorized\n" }, dialog.Send("standardinvoice", Harness.Invoice("388", "0100000"), Harness.NewPath()));
-                Assert.False(dialog["label7"].Visible);
+                Assert.False(dialog["lbl_sent_standardinvoice"].Visible);
             }, secret: "wrong secret");
         }
 
