@@ -44,7 +44,7 @@ namespace ComplianceServer
                     using (var response = context.Response)
                     {
                         string body;
-                        response.StatusCode = Answer(context.Request, secret, out body);
+                        response.StatusCode = (int)Answer(context.Request, secret, out body);
                         var bytes = Encoding.UTF8.GetBytes(body);
                         response.ContentType = "application/json";
                         response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -54,17 +54,17 @@ namespace ComplianceServer
             return listener;
         }
 
-        private static int Answer(HttpListenerRequest request, string secret, out string body)
+        private static HttpStatusCode Answer(HttpListenerRequest request, string secret, out string body)
         {
             body = "";
             if (request.HttpMethod != "POST" || !request.Url.AbsolutePath.EndsWith("/compliance/invoices"))
             {
-                return 404;
+                return HttpStatusCode.NotFound;
             }
             var certificate = Certificate(request.Headers["Authorization"], secret);
             if (certificate == null)
             {
-                return 401;
+                return HttpStatusCode.Unauthorized;
             }
             var errors = new List<string[]>();
             var standard = false;
@@ -108,7 +108,7 @@ namespace ComplianceServer
                 reportingStatus = standard ? null : passed ? "REPORTED" : "NOT_REPORTED",
                 clearanceStatus = standard ? passed ? "CLEARED" : "NOT_CLEARED" : null
             });
-            return passed ? 200 : 400;
+            return passed ? HttpStatusCode.OK : HttpStatusCode.BadRequest;
         }
 
         /// <summary>
